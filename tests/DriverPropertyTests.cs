@@ -1,4 +1,3 @@
-using System.Windows.Forms;
 using BradeVel.Drivers.OMR_FINS;
 using Xunit;
 
