@@ -50,6 +50,7 @@ namespace BradeVel.Drivers.OMR_FINS
 			m_TitleTbl[String.Format("[node],{0}","unitno")] = lbUnitNo.Text;
 			m_TitleTbl[String.Format("[node],{0}","dstnetwk")] = lbDestNetwork.Text;
 			m_TitleTbl[String.Format("[node],{0}","dstnode")] = lbDestNode.Text;
+			m_TitleTbl[String.Format("[node],{0}","dstunit")] = lbDestUnit.Text;
 		}
 
 
@@ -388,11 +389,10 @@ namespace BradeVel.Drivers.OMR_FINS
 
 		private void SetUnitNo(bool bSave)
 		{
-			// Text longer than two characters is not parsed. It falls back to the last accepted
-			// value whether loading or saving.
-			if(udUnitNo.Text.Length <= 2)
+			// Text longer than two characters, or that is not a number, falls back to the last
+			// accepted value whether loading or saving.
+			if((udUnitNo.Text.Length <= 2) && uint.TryParse(udUnitNo.Text, out uint uiCemboVal))
 			{
-				uint	uiCemboVal = uint.Parse(udUnitNo.Text);
 				if(bSave)
 				{
 					uint	uiCemboLowerLimit = 0;
@@ -422,9 +422,8 @@ namespace BradeVel.Drivers.OMR_FINS
 		{
 			// Three characters allow up to 127. "128" passes here and is caught by the range
 			// check; "1000" is rejected here.
-			if(udDestNetwork.Text.Length <= 3)
+			if((udDestNetwork.Text.Length <= 3) && uint.TryParse(udDestNetwork.Text, out uint uiCemboVal))
 			{
-				uint	uiCemboVal = uint.Parse(udDestNetwork.Text);
 				if(bSave)
 				{
 					uint	uiCemboLowerLimit = 0;
@@ -449,9 +448,8 @@ namespace BradeVel.Drivers.OMR_FINS
 		private void SetDestNode(bool bSave)
 		{
 			// Same rule with an upper limit of 254.
-			if(udDestNode.Text.Length <= 3)
+			if((udDestNode.Text.Length <= 3) && uint.TryParse(udDestNode.Text, out uint uiCemboVal))
 			{
-				uint	uiCemboVal = uint.Parse(udDestNode.Text);
 				if(bSave)
 				{
 					uint	uiCemboLowerLimit = 0;

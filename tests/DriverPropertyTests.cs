@@ -51,7 +51,7 @@ public class DriverPropertyTests
 	{
 		m_Property.DriverAPIs(1)["[node],unitno"] = "5";
 		m_Property.DriverAPIs(1)["[sio],parity"] = "Odd";
-		Assert.Equal("Unit No.: 5\r\nDestination Network: 1\r\nDestination Node: 1", m_Property.GetPropertySummary(1, "[node,summary]"));
+		Assert.Equal("Unit No.: 5\r\nDestination Network: 1\r\nDestination Node: 1\r\nDestination Unit: 0", m_Property.GetPropertySummary(1, "[node,summary]"));
 		Assert.Equal("Baud Rate: 9600\r\nData Length: 7\r\nParity: Odd\r\nStop Bit: 2", m_Property.GetPropertySummary(1, "[sio,summary]"));
 		Assert.Null(m_Property.GetPropertySummary(1, "[dev,summary]"));
 	}

@@ -54,6 +54,13 @@ public class SettingsScreenTests
 		control.DoDataExchange(true);
 		Assert.Equal("7", Stored("[node],unitno"));
 		Assert.Equal("5", Stored("[node],dstnetwk"));
+		Type(control, "udUnitNo", "-1");
+		Type(control, "udDestNetwork", "");
+		Type(control, "udDestNode", "a");
+		control.DoDataExchange(true);
+		Assert.Equal("7", Stored("[node],unitno"));
+		Assert.Equal("5", Stored("[node],dstnetwk"));
+		Assert.Equal("1", Stored("[node],dstnode"));
 	}
 
 	[Fact]
