@@ -391,16 +391,16 @@ namespace BradeVel.Drivers.OMR_FINS
 		{
 			// Text longer than two characters, or that is not a number, falls back to the last
 			// accepted value whether loading or saving.
-			if((udUnitNo.Text.Length <= 2) && uint.TryParse(udUnitNo.Text, out uint uiCemboVal))
+			if((udUnitNo.Text.Length <= 2) && uint.TryParse(udUnitNo.Text, out uint uiValue))
 			{
 				if(bSave)
 				{
-					uint	uiCemboLowerLimit = 0;
-					uint	uiCemboUpperLimit = 31;
+					uint	uiLowerLimit = 0;
+					uint	uiUpperLimit = 31;
 
 					// The range is enforced only when saving. For example, "45" passes the length
 					// check but exceeds 31, so it is replaced by the previous value.
-					if((uiCemboVal < uiCemboLowerLimit) || (uiCemboUpperLimit < uiCemboVal))
+					if((uiValue < uiLowerLimit) || (uiUpperLimit < uiValue))
 					{
 						udUnitNo.Text = decUnitNoOldVal.ToString();
 						udUnitNo.Value = decUnitNoOldVal;
@@ -422,14 +422,14 @@ namespace BradeVel.Drivers.OMR_FINS
 		{
 			// Three characters allow up to 127. "128" passes here and is caught by the range
 			// check; "1000" is rejected here.
-			if((udDestNetwork.Text.Length <= 3) && uint.TryParse(udDestNetwork.Text, out uint uiCemboVal))
+			if((udDestNetwork.Text.Length <= 3) && uint.TryParse(udDestNetwork.Text, out uint uiValue))
 			{
 				if(bSave)
 				{
-					uint	uiCemboLowerLimit = 0;
-					uint	uiCemboUpperLimit = 127;
+					uint	uiLowerLimit = 0;
+					uint	uiUpperLimit = 127;
 
-					if((uiCemboVal < uiCemboLowerLimit) || (uiCemboUpperLimit < uiCemboVal))
+					if((uiValue < uiLowerLimit) || (uiUpperLimit < uiValue))
 					{
 						udDestNetwork.Text = decDestNetworkOldVal.ToString();
 						udDestNetwork.Value = decDestNetworkOldVal;
@@ -448,14 +448,14 @@ namespace BradeVel.Drivers.OMR_FINS
 		private void SetDestNode(bool bSave)
 		{
 			// Same rule with an upper limit of 254.
-			if((udDestNode.Text.Length <= 3) && uint.TryParse(udDestNode.Text, out uint uiCemboVal))
+			if((udDestNode.Text.Length <= 3) && uint.TryParse(udDestNode.Text, out uint uiValue))
 			{
 				if(bSave)
 				{
-					uint	uiCemboLowerLimit = 0;
-					uint	uiCemboUpperLimit = 254;
+					uint	uiLowerLimit = 0;
+					uint	uiUpperLimit = 254;
 
-					if((uiCemboVal < uiCemboLowerLimit) || (uiCemboUpperLimit < uiCemboVal))
+					if((uiValue < uiLowerLimit) || (uiUpperLimit < uiValue))
 					{
 						udDestNode.Text = decDestNodeOldVal.ToString();
 						udDestNode.Value = decDestNodeOldVal;
