@@ -243,8 +243,7 @@ namespace BradeVel.Drivers.OMR_FINS
 			if(m_Tbl.Count == 0)
 				return 0xFFFFFFFF;
 
-			object model = m_api["dev,model"];
-			ushort usModel = Convert.ToUInt16(model);
+			ushort usModel = Convert.ToUInt16(m_api["dev,model"]);
 			string strWork;
 			bool bIsBitDevice;
 
@@ -372,7 +371,7 @@ namespace BradeVel.Drivers.OMR_FINS
 
 						// The area code sits little-endian in bytes 2 and 3 of the device item,
 						// e.g. bd[2]=0x10, bd[3]=0x00 gives 16, which maps to "E0".
-						us = (ushort)(bd[2]);
+						us = bd[2];
 						us |= (ushort)((bd[3]) << 8);
 
 						// The lookup key is cast to int because Hashtable matches boxed keys by
